@@ -132,7 +132,7 @@ namespace Logger
             DictionaryHelps.Add("ClearButton0", "Don't display the clear button on the screen");
             DictionaryHelps.Add("ClearButton1", "Display the clear button on the screen");
 
-            DictionaryHelps.Add("CancelButton0", "Don't display the clear button on the screen");
+            DictionaryHelps.Add("CancelButton0", "Don't display the Cancel button on the screen");
             DictionaryHelps.Add("CancelButton1", "Display the Cancel button on the screen");
 
             // The text "none" or "default" in these tags is part of the key, so only those exact
@@ -395,9 +395,7 @@ namespace Logger
             DictionaryHelps.Add(tagAshStatus + "147", isMissingInCeilingFile + "Israeli cards which are not PL. Method 0 4.2");
             DictionaryHelps.Add(tagAshStatus + "148", isMissingInCeilingFile + "Israeli cards which are not PL. Method 1 4.3");
             DictionaryHelps.Add(tagAshStatus + "149", isMissingInCeilingFile + "Tourist cards 4.4");
-            // No space comes between this phrase and the issuer name, so "AshStatus150" reads
-            // "...valid cards fileIsracard".
-            string isMissingInValidCardsFile = "Entry is Missing in valid cards file";
+            string isMissingInValidCardsFile = "Entry is Missing in valid cards file ";
             DictionaryHelps.Add(tagAshStatus + "150", isMissingInValidCardsFile + "Isracard");
             DictionaryHelps.Add(tagAshStatus + "151", isMissingInValidCardsFile + "Cal");
             DictionaryHelps.Add(tagAshStatus + "152", isMissingInValidCardsFile + "Future issuer");
@@ -761,7 +759,7 @@ namespace Logger
             DictionaryHelps.Add("SlipLangiw_US", "English language of the slip");
             DictionaryHelps.Add("SlipLangiw_IL", "Hebrew language of the slip");
             DictionaryHelps.Add("Languageen_US", "English");
-            DictionaryHelps.Add("Languageiw_IL ", "Hebrew");
+            DictionaryHelps.Add("Languageiw_IL", "Hebrew");
             // Code -1 under ResultCode and code 777 under Status and AshStatus share this
             // checklist text.
             string tagError1 = "Check EvtetecPaymentService status; Terminal connection; Terminal ID; Port No.";

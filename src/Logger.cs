@@ -115,7 +115,7 @@ namespace Logger {
                                 toLog += GetTagInfo(message, "ParameterJ", true, ", ");
                                 toLog += GetTagInfo(message, "TerminalId", false, "; TerminalI ID: ");
                                 toLog += GetTagInfo(message, "TermNo", true, ", ");
-                                toLog += GetTagInfo(message, "Amount>", false, "; Amount: ");
+                                toLog += GetTagInfo(message, "Amount", false, "; Amount: ");
                                 toLog += GetTagInfo(message, "Pan", false, "; PAN: ");
                                 toLog += GetTagInfo(message, "PanEntryMode", true, ", ");
                                 toLog += GetTagInfo(message, "Solek", true, "; ");
@@ -176,6 +176,7 @@ namespace Logger {
                                 if (_showPopupMessages && !message.Contains("</EMV_Output>")) { // Ignore the Hypercom EMV card reader
                                     toLog = toLog.Replace("\r\n", "•").Replace("\n", "•").Replace("\"", "'");
                                     int level;          // 1 - info, 2-caution, 3-block
+                                    var popupTitle = infoWarningError;
                                     // The level is 2 for errors, for "Stop" and for anything
                                     // routed to AttentionRequired.dat. Other entries get 3 when
                                     // the one-line text is over 44 characters, else 1.
@@ -185,14 +186,14 @@ namespace Logger {
                                     // and is stripped from the body text, together with a
                                     // following ", " or "; ".
                                     if (toLogWithHelp != "") {
-                                        infoWarningError = toLogWithHelp;
+                                        popupTitle = toLogWithHelp;
                                         toLog = toLog.Replace(toLogWithHelp + ", ", "").Replace($"{toLogWithHelp}; ", "").Replace(toLogWithHelp, "");
                                     }
                                     // Double quotes become apostrophes so the three quoted fields
                                     // below stay intact. The result looks like: "2" "Error"
                                     // "text".
                                     toLog = toLog.Replace("\"", "'");
-                                    toLog = $"\"{level}\" \"{infoWarningError}\" \"{toLog}\"";
+                                    toLog = $"\"{level}\" \"{popupTitle}\" \"{toLog}\"";
                                     File.WriteAllText(_lastNotifierMsgFile, toLog);
                                 }
                             }
@@ -210,11 +211,11 @@ namespace Logger {
                                 // Continuation lines are indented with nine tabs to sit under the
                                 // message column.
                                 var lines = message.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+                                var firstLine = Array.FindIndex(lines, line => !string.IsNullOrEmpty(line));
                                 for (var index = 0; index < lines.Length; index++) {
-                                    // Empty lines are skipped. If the first line is empty, no line
-                                    // of this entry carries a timestamp.
+                                    // Empty lines are skipped.
                                     if (string.IsNullOrEmpty(lines[index])) continue;
-                                    if (index == 0) // First line with time date
+                                    if (index == firstLine) // First line with time date
                                     {
                                         var callerInfo = string.IsNullOrEmpty(module) ? "" : $"\t{module}";
                                          writer.WriteLine("{0}\t{1}{2}\t{3}", DateTime.Now.ToString("HH:mm:ss"), infoWarningError, callerInfo, lines[index]);
@@ -238,7 +239,7 @@ namespace Logger {
         private void CheckFileSize(string logDirectory, string fileName) {
             if (File.Exists(fileName)) {
                 try {
-                    if ((DateTime.Now - _mLastArchivedDate).TotalDays > 0) DeleteOldFile(logDirectory);
+                    if ((DateTime.Now - _mLastArchivedDate).TotalDays >= 1) DeleteOldFile(logDirectory);
                     var fileInfo = new FileInfo(fileName);
                     // A full file is renamed aside, and the caller then creates a new file under
                     // the daily name.
@@ -270,8 +271,9 @@ namespace Logger {
         }
 
         /// <summary>
-        /// Each step appends "_n" to the name it was given. If EvtetecLog_240315.log and
-        /// EvtetecLog_240315_1.log both exist, the result is EvtetecLog_240315_1_2.log.
+        /// The next free name is the original name with the next free serial, in the same folder. If
+        /// EvtetecLog_240315.log and EvtetecLog_240315_1.log both exist, the result is
+        /// EvtetecLog_240315_2.log.
         /// </summary>
         private string GetNextAvailableFilename(string filename, int number) {          // Create file with name like that but with serial no.
             if (!File.Exists(filename)) return filename;
@@ -279,7 +281,8 @@ namespace Logger {
             var folder = Path.GetDirectoryName(filename);
             var fileWithoutExtension = Path.GetFileNameWithoutExtension(filename);
             var extension = Path.GetExtension(filename);
-            return GetNextAvailableFilename($"{folder}\\{fileWithoutExtension}_{number}{extension}", number);
+            var nextFilename = Path.Combine(folder, $"{fileWithoutExtension}_{number}{extension}");
+            return File.Exists(nextFilename) ? GetNextAvailableFilename(filename, number) : nextFilename;
         }
 
         /// <summary>
