@@ -21,8 +21,8 @@ namespace UtilsLib {
             if (!File.Exists(iniFile)) return "";
             foreach (var line in File.ReadAllLines(iniFile)) {
                 var equalSign = line.IndexOf('=');
-                if (line.TrimStart().StartsWith(";") || equalSign < 0) continue;
-                if (!string.Equals(line.Substring(0, equalSign).Trim(), type.ToString(), StringComparison.OrdinalIgnoreCase)) continue;
+                // Comment and [section] lines never hold a key that matches.
+                if (equalSign < 0 || !string.Equals(line.Substring(0, equalSign).Trim(), type.ToString(), StringComparison.OrdinalIgnoreCase)) continue;
                 var value = line.Substring(equalSign + 1).Trim();
                 return name == "" ? value : Path.GetFullPath(Path.Combine(programDirectory, value, name));
             }
