@@ -939,16 +939,16 @@ namespace Logger
             if (!ifTrue)
             {
                 // Spaces around tags are removed, so the only thing left between two elements is
-                // CRLF. That CRLF is then the one split point used below.
+                // CRLF or LF. That line ending is then the one split point used below.
                 retorn = UtilsLib.UtilsL.ReplaceAll(retorn, "  ", " ");
                 retorn = UtilsLib.UtilsL.ReplaceAll(retorn, "> ", ">");
                 retorn = UtilsLib.UtilsL.ReplaceAll(retorn, " <", "<");
-                // Each "&gt;CRLF&lt;" boundary becomes a single "\n", which removes the outer
-                // angle brackets at every split. For example,
+                // Each "&gt;CRLF&lt;" or "&gt;LF&lt;" boundary becomes a single "\n", which removes
+                // the outer angle brackets at every split. For example,
                 // "&lt;A&gt;CRLF&lt;ResultCode&gt;0&lt;/ResultCode&gt;CRLF&lt;/A&gt;" turns into
-                // the lines "&lt;A", "ResultCode&gt;0&lt;/ResultCode" and "/A&gt;". Input that
-                // uses bare "\n" line endings is not split here and stays as one line.
+                // the lines "&lt;A", "ResultCode&gt;0&lt;/ResultCode" and "/A&gt;".
                 retorn = UtilsLib.UtilsL.ReplaceAll(retorn, ">\r\n<", "\n");
+                retorn = UtilsLib.UtilsL.ReplaceAll(retorn, ">\n<", "\n");
                 // Anything shorter than 8 characters after the cleanup is treated as having no
                 // content, and an empty string is returned.
                 ifTrue = retorn.Length < 8;

@@ -19,6 +19,7 @@ namespace Logger.Tests {
         public void AddCommentsToXmlAnnotatesEachLeafElementThatHasANote() {
             var xml = "<Response>\r\n    <ResultCode>0</ResultCode>\r\n\t<Language>iw_IL</Language>\r\n    <Other>x</Other>\r\n</Response>";
             Assert.Equal("<Response>\r\n<ResultCode>0</ResultCode><!-- SUCCESS -->\r\n<Language>iw_IL</Language><!-- Hebrew -->\r\n<Other>x</Other>\r\n</Response>", DictionaryHelp.AddCommentsToXml(xml));
+            Assert.Equal(DictionaryHelp.AddCommentsToXml(xml), DictionaryHelp.AddCommentsToXml(xml.Replace("\r\n", "\n")));
         }
 
         [Fact]
