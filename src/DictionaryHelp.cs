@@ -622,7 +622,7 @@ namespace Logger
             DictionaryHelps.Add("Currency376", "NIS (Israeli New Shekel)");
             DictionaryHelps.Add("Currency840", "USD ($ Dollar)");
             DictionaryHelps.Add("Currency978", "EUR (€ Euro)");
-            // This key has no code appended. Get1 looks up the bare tag name only when the value
+            // This key has no code appended. GetHelp looks up the bare tag name only when the value
             // is 9 or more characters long, so a terminal ID of that length gets this note.
             DictionaryHelps.Add("TerminalId", "Terminal ID");
             DictionaryHelps.Add("TermNo001", "Station number 1 (Not multiple pinpads).");
@@ -893,7 +893,7 @@ namespace Logger
         /// table is filled on the first call. Both inputs are trimmed before use, so name and value
         /// must not be null.
         /// </summary>
-        public static string Get1(string name, string value)
+        public static string GetHelp(string name, string value)
         {
             string ret, nameTag;
             bool ifTrue = DictionaryHelps.Count == 0;
@@ -981,7 +981,7 @@ namespace Logger
                         // value written as a self-closing tag. They still get their brackets
                         // restored.
                         if (paramNameValue.Length == 3)
-                            paramValue = Get1(paramNameValue[0], paramNameValue[1]);
+                            paramValue = GetHelp(paramNameValue[0], paramNameValue[1]);
 
                         // This puts back the "&gt;" and "&lt;" that the earlier "\n" replacement
                         // removed, and adds the note as an XML comment just after the element when
@@ -999,7 +999,7 @@ namespace Logger
         #region  dictionaryHelp
 
         /// <summary>
-        /// One table shared by every call in the process. It is empty until the first call to Get1
+        /// One table shared by every call in the process. It is empty until the first call to GetHelp
         /// fills it.
         /// </summary>
         static readonly Dictionary<string, string> DictionaryHelps = new Dictionary<string, string>();

@@ -41,7 +41,7 @@ namespace Logger {
         private string GetTagInfo(string message, string tag, bool useDictionaryHelp, string prefix) {
             var returnTag = UtilsLib.UtilsL.GetStringBetweenTwoStrings(message, $"<{tag}>", $"</{tag}>");
             if (returnTag != "" && returnTag != "0") {
-                if (useDictionaryHelp) returnTag = DictionaryHelp.Get1(tag, returnTag);
+                if (useDictionaryHelp) returnTag = DictionaryHelp.GetHelp(tag, returnTag);
                 if (returnTag != "") return prefix + returnTag;
             }
             return "";
@@ -109,7 +109,7 @@ namespace Logger {
                             var toLog = "";
                             var item = UtilsLib.UtilsL.GetStringBetweenTwoStrings(message, "<Command>", "</"); // run, close
                             if (item != "") {
-                                toLogWithHelp = DictionaryHelp.Get1("Command", item);
+                                toLogWithHelp = DictionaryHelp.GetHelp("Command", item);
                                 if (toLogWithHelp == "") toLogWithHelp = item;    // For debug
                                 toLog = toLogWithHelp;   // We are in run or close
                                 toLog += GetTagInfo(message, "ParameterJ", true, ", ");

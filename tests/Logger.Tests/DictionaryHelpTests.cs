@@ -3,16 +3,16 @@ using Xunit;
 namespace Logger.Tests {
     public class DictionaryHelpTests {
         [Fact]
-        public void Get1GivesTheNoteOfATagAndItsValue() {
-            Assert.Equal("SUCCESS", DictionaryHelp.Get1("ResultCode", "0"));
+        public void GetHelpGivesTheNoteOfATagAndItsValue() {
+            Assert.Equal("SUCCESS", DictionaryHelp.GetHelp("ResultCode", "0"));
         }
 
         [Fact]
-        public void Get1LooksUpLongValuesByTheTagAloneAndUnknownPairsGiveNothing() {
-            Assert.Equal("Terminal ID", DictionaryHelp.Get1("TerminalId", "123456789"));
-            Assert.Equal("", DictionaryHelp.Get1("ResultCode", "99999"));
-            Assert.Equal("Entry is Missing in valid cards file Isracard", DictionaryHelp.Get1("AshStatus", "150"));
-            Assert.Equal("Don't display the Cancel button on the screen", DictionaryHelp.Get1("CancelButton", "0"));
+        public void GetHelpLooksUpLongValuesByTheTagAloneAndUnknownPairsGiveNothing() {
+            Assert.Equal("Terminal ID", DictionaryHelp.GetHelp("TerminalId", "123456789"));
+            Assert.Equal("", DictionaryHelp.GetHelp("ResultCode", "99999"));
+            Assert.Equal("Entry is Missing in valid cards file Isracard", DictionaryHelp.GetHelp("AshStatus", "150"));
+            Assert.Equal("Don't display the Cancel button on the screen", DictionaryHelp.GetHelp("CancelButton", "0"));
         }
 
         [Fact]
