@@ -896,8 +896,7 @@ namespace Logger
         public static string GetHelp(string name, string value)
         {
             string ret, nameTag;
-            bool ifTrue = DictionaryHelps.Count == 0;
-            if (ifTrue)
+            if (DictionaryHelps.Count == 0)
                 SetDictionaryHelp();
 
             ret = "";
@@ -907,14 +906,12 @@ namespace Logger
             // and is not added to the key. The note is then looked up by the tag name alone. For
             // example, name "TerminalId" with value "123456789" looks up "TerminalId", while value
             // "0" with name "ResultCode" looks up "ResultCode0".
-            ifTrue = value.Length >= 9;
-            if (!ifTrue)
+            if (value.Length < 9)
                 nameTag = nameTag + value;
 
             // A key that is not found gives an empty string instead of throwing. Callers treat an
             // empty string as "no comment".
-            ifTrue = !DictionaryHelps.ContainsKey(nameTag);
-            if (!ifTrue)
+            if (DictionaryHelps.ContainsKey(nameTag))
                 ret = DictionaryHelps[nameTag];
 
             return ret;
@@ -934,9 +931,7 @@ namespace Logger
             string param, paramValue;
             string[] paramNameValue;
             // Record and BlockData messages are passed through without annotation.
-            bool ifTrue = retorn.Contains("<Record>") || retorn.Contains("<BlockData>");
-
-            if (!ifTrue)
+            if (!(retorn.Contains("<Record>") || retorn.Contains("<BlockData>")))
             {
                 // Spaces around tags are removed, so the only thing left between two elements is
                 // CRLF or LF. That line ending is then the one split point used below.
@@ -951,12 +946,11 @@ namespace Logger
                 retorn = UtilsLib.UtilsL.ReplaceAll(retorn, ">\n<", "\n");
                 // Anything shorter than 8 characters after the cleanup is treated as having no
                 // content, and an empty string is returned.
-                ifTrue = retorn.Length < 8;
-                if (ifTrue)
+                if (retorn.Length < 8)
                     return "";
 
                 paramLines = retorn.Split('\n');
-                // The result is rebuilt from the lines. The brackets removed at each split are
+                // The retorn is rebuilt from the lines. The brackets removed at each split are
                 // added back after each line below.
                 retorn = "";
                 foreach (var t in paramLines)
@@ -967,8 +961,8 @@ namespace Logger
                     // Response, RedButton) are copied as they are, with nothing added.
                     // RecordsPerRequest also ends with "Request&gt;", so it is excluded here and
                     // still gets its brackets and note.
-                    ifTrue = (param.Contains("EMV_Output>") || param.Contains("Request>") || param.Contains("RedButton>") || param.Contains("Response>")) && !param.Contains("RecordsPerRequest>");
-                    if (!ifTrue)
+                    bool isContainerLine = (param.Contains("EMV_Output>") || param.Contains("Request>") || param.Contains("RedButton>") || param.Contains("Response>")) && !param.Contains("RecordsPerRequest>");
+                    if (!isContainerLine)
                     {
                         paramValue = "";
                         // Turning "&gt;" into "&lt;" lets a leaf line such as
