@@ -926,37 +926,37 @@ namespace Logger
         {
             // Tabs are removed first so that the whitespace rules below only have to deal with
             // spaces and CRLF.
-            string retorn = outputObjXml.Replace("\t", "");
+            string result = outputObjXml.Replace("\t", "");
             string[] paramLines;
             string param, paramValue;
             string[] paramNameValue;
             // Record and BlockData messages are passed through without annotation.
-            if (!(retorn.Contains("<Record>") || retorn.Contains("<BlockData>")))
+            if (!(result.Contains("<Record>") || result.Contains("<BlockData>")))
             {
                 // Spaces around tags are removed, so the only thing left between two elements is
                 // CRLF or LF. That line ending is then the one split point used below.
-                retorn = UtilsLib.UtilsL.ReplaceAll(retorn, "  ", " ");
-                retorn = UtilsLib.UtilsL.ReplaceAll(retorn, "> ", ">");
-                retorn = UtilsLib.UtilsL.ReplaceAll(retorn, " <", "<");
+                result = UtilsLib.UtilsL.ReplaceAll(result, "  ", " ");
+                result = UtilsLib.UtilsL.ReplaceAll(result, "> ", ">");
+                result = UtilsLib.UtilsL.ReplaceAll(result, " <", "<");
                 // Each "&gt;CRLF&lt;" or "&gt;LF&lt;" boundary becomes a single "\n", which removes
                 // the outer angle brackets at every split. For example,
                 // "&lt;A&gt;CRLF&lt;ResultCode&gt;0&lt;/ResultCode&gt;CRLF&lt;/A&gt;" turns into
                 // the lines "&lt;A", "ResultCode&gt;0&lt;/ResultCode" and "/A&gt;".
-                retorn = UtilsLib.UtilsL.ReplaceAll(retorn, ">\r\n<", "\n");
-                retorn = UtilsLib.UtilsL.ReplaceAll(retorn, ">\n<", "\n");
+                result = UtilsLib.UtilsL.ReplaceAll(result, ">\r\n<", "\n");
+                result = UtilsLib.UtilsL.ReplaceAll(result, ">\n<", "\n");
                 // Anything shorter than 8 characters after the cleanup is treated as having no
                 // content, and an empty string is returned.
-                if (retorn.Length < 8)
+                if (result.Length < 8)
                     return "";
 
-                paramLines = retorn.Split('\n');
-                // The retorn is rebuilt from the lines. The brackets removed at each split are
+                paramLines = result.Split('\n');
+                // The result is rebuilt from the lines. The brackets removed at each split are
                 // added back after each line below.
-                retorn = "";
+                result = "";
                 foreach (var t in paramLines)
                 {
                     param = t;
-                    retorn = retorn + param;
+                    result = result + param;
                     // Lines that open or close a container element (EMV_Output, any Request or
                     // Response, RedButton) are copied as they are, with nothing added.
                     // RecordsPerRequest also ends with "Request&gt;", so it is excluded here and
@@ -981,12 +981,12 @@ namespace Logger
                         // removed, and adds the note as an XML comment just after the element when
                         // there is one. For example, "ResultCode&gt;0&lt;/ResultCode" becomes
                         // "ResultCode&gt;0&lt;/ResultCode&gt;&lt;!-- SUCCESS --&gt;CRLF&lt;".
-                        retorn = retorn + (paramValue != "" ? string.Format("><!-- {0} -->\r\n<", paramValue) : ">\r\n<");
+                        result = result + (paramValue != "" ? string.Format("><!-- {0} -->\r\n<", paramValue) : ">\r\n<");
                     }
                 }
             }
 
-            return retorn;
+            return result;
         }
         #endregion
 
