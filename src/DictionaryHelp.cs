@@ -632,27 +632,27 @@ namespace Logger
             DictionaryHelps.Add("Solek3", "לאומיקארד (Leumicard)");
             // Card types are registered both zero-padded and unpadded where both forms may appear.
             // "70", "73", "74" and "99" have only their two-digit form.
-            string tag10 = "CardType";
-            DictionaryHelps.Add(tag10 + "00", "Default");
-            DictionaryHelps.Add(tag10 + "0", "Default");
-            DictionaryHelps.Add(tag10 + "01", "Immediate");
-            DictionaryHelps.Add(tag10 + "1", "Immediate");
+            string tagCardType = "CardType";
+            DictionaryHelps.Add(tagCardType + "00", "Default");
+            DictionaryHelps.Add(tagCardType + "0", "Default");
+            DictionaryHelps.Add(tagCardType + "01", "Immediate");
+            DictionaryHelps.Add(tagCardType + "1", "Immediate");
 
-            DictionaryHelps.Add(tag10 + "70", "Club");
-            DictionaryHelps.Add(tag10 + "03", "Petrol");
-            DictionaryHelps.Add(tag10 + "3", "Petrol");
-            DictionaryHelps.Add(tag10 + "04", "Dual card");
-            DictionaryHelps.Add(tag10 + "4", "Dual card");
-            DictionaryHelps.Add(tag10 + "73", "Petrol club");
-            DictionaryHelps.Add(tag10 + "74", "Dual club");
-            DictionaryHelps.Add(tag10 + "06", "Chrageable");
-            DictionaryHelps.Add(tag10 + "6", "Chrageable");
+            DictionaryHelps.Add(tagCardType + "70", "Club");
+            DictionaryHelps.Add(tagCardType + "03", "Petrol");
+            DictionaryHelps.Add(tagCardType + "3", "Petrol");
+            DictionaryHelps.Add(tagCardType + "04", "Dual card");
+            DictionaryHelps.Add(tagCardType + "4", "Dual card");
+            DictionaryHelps.Add(tagCardType + "73", "Petrol club");
+            DictionaryHelps.Add(tagCardType + "74", "Dual club");
+            DictionaryHelps.Add(tagCardType + "06", "Chrageable");
+            DictionaryHelps.Add(tagCardType + "6", "Chrageable");
 
-            DictionaryHelps.Add(tag10 + "08", "Petrol");
-            DictionaryHelps.Add(tag10 + "8", "Petrol");
-            DictionaryHelps.Add(tag10 + "99", "Tourist Card");
-            DictionaryHelps.Add(tag10 + "041", "Not defined yet");
-            DictionaryHelps.Add(tag10 + "41", "Not defined yet");
+            DictionaryHelps.Add(tagCardType + "08", "Petrol");
+            DictionaryHelps.Add(tagCardType + "8", "Petrol");
+            DictionaryHelps.Add(tagCardType + "99", "Tourist Card");
+            DictionaryHelps.Add(tagCardType + "041", "Not defined yet");
+            DictionaryHelps.Add(tagCardType + "41", "Not defined yet");
             DictionaryHelps.Add("Mti100", "Regular Transation");
             DictionaryHelps.Add("Mti400", "Void Transaction");
             DictionaryHelps.Add("Mti420", "Void Pre authorized transaction (void J5)");
