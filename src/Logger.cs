@@ -80,9 +80,9 @@ namespace Logger {
                 UtilsLib.UtilsL.MyFileDelete(_lastNotifierMsgFile);
             } else {
                 _lastLog = message + infoWarningError + module;
-                // Obj is static, so every Logger instance in the process writes one at a time.
+                // WriteLock is static, so every Logger instance in the process writes one at a time.
                 // Instances can share the daily files and status files.
-                lock (Obj) {
+                lock (WriteLock) {
                     // Nothing is written at all unless the LogDump setting is exactly "1". The
                     // duplicate check above still updates _lastLog either way.
                     if (UtilsLib.UtilsL.ConfigIniValue(UtilsLib.UtilsL.ConfigIniType.LogDump, "") == "1") // For debug
@@ -252,11 +252,11 @@ namespace Logger {
 
         private void DeleteOldFile(string logDirectory) {
             try {
-                var sliOldFiles = Directory.GetFiles(logDirectory);
+                var logDirectoryFiles = Directory.GetFiles(logDirectory);
                 // A missing or non-numeric MaxLogKeep value throws before any deletion, and the
                 // last cleanup time is then not updated.
                 var numOfDaysToKeep = Convert.ToInt32(UtilsLib.UtilsL.ConfigIniValue(UtilsLib.UtilsL.ConfigIniType.MaxLogKeep, ""));
-                foreach (var fileName in sliOldFiles) {
+                foreach (var fileName in logDirectoryFiles) {
                     var fileInfo = new FileInfo(fileName);
                     var fileDateTime = fileInfo.LastWriteTime;
                     var deleteDateTime = DateTime.Now.AddDays(numOfDaysToKeep * -1);
@@ -288,6 +288,6 @@ namespace Logger {
         /// <summary>
         /// This is the process-wide lock used by WriteEntry for every instance.
         /// </summary>
-        private static readonly object Obj = new object();
+        private static readonly object WriteLock = new object();
     }
 }
